@@ -256,9 +256,8 @@ namespace ResChangerBve4
 									for (int i = 0; i < DisplayResolutions.Length; i++)
 									{
 										// A stored size that matches a detected mode selects that
-										// entry. Otherwise the custom entry preselected by
-										// CreateFullscreenList stays selected, and the raw numbers
-										// go into the custom text boxes.
+										// entry. Otherwise the custom entry is selected, and the raw
+										// numbers go into the custom text boxes.
 										if (FullscreenWidth == DisplayResolutions[i].Width & FullscreenHeight == DisplayResolutions[i].Height)
 										{
 											CustomSelected = true;
@@ -270,6 +269,7 @@ namespace ResChangerBve4
 									}
 									if (!CustomSelected)
 									{
+										comboboxFullscreenResolution.SelectedIndex = comboboxFullscreenResolution.Items.Count - 1;
 										textboxFullscreenWidth.Text = FullscreenWidth.ToString();
 										textboxFullscreenHeight.Text = FullscreenHeight.ToString();
 									}
@@ -536,6 +536,8 @@ namespace ResChangerBve4
 			// optional, and unknown keys are ignored.
 			if (LanguageFile.Length > 0)
 			{
+				string FontName = null;
+				float FontSize = this.Font.Size;
 				try
 				{
 					string[] lines = System.IO.File.ReadAllLines(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, LanguageFile));
@@ -555,9 +557,10 @@ namespace ResChangerBve4
 								switch (a)
 								{
 									case "fontname":
+										FontName = b;
 										break;
 									case "fontsize":
-										float.Parse(b, CultureInfo.InvariantCulture);
+										FontSize = float.Parse(b, CultureInfo.InvariantCulture);
 										break;
 									case "bvenotfound":
 										this.BveNotFoundText = b;
@@ -690,6 +693,10 @@ namespace ResChangerBve4
 				}
 				catch
 				{
+				}
+				if (FontName != null)
+				{
+					UpdateFont(this, new Font(FontName, FontSize));
 				}
 				// This refits the list below its label, because translated label text can change
 				// the label's height.
