@@ -23,6 +23,7 @@ namespace ResChangerBve4.Tests
 		private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 		private const string RegistryKey = @"HKEY_CURRENT_USER\Software\simcreator\bve";
 		private readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		/// <summary>A language file beside the running program, where the form looks for languages: under the test runner, the folder of its host.</summary>
 		private readonly string LanguageFile = Path.Combine(Application.StartupPath, "resch4_zz.txt");
 		private readonly List<string> Messages = new List<string>();
 		private formChanger Form;
