@@ -252,7 +252,7 @@ namespace ResChangerBve4
 									int FullscreenWidth = Reader.ReadInt32();
 									Stream.Position = FullScreenHeightOffset;
 									int FullscreenHeight = Reader.ReadInt32();
-									bool CustomSelected = false;
+									bool DetectedModeSelected = false;
 									for (int i = 0; i < DisplayResolutions.Length; i++)
 									{
 										// A stored size that matches a detected mode selects that
@@ -260,14 +260,14 @@ namespace ResChangerBve4
 										// numbers go into the custom text boxes.
 										if (FullscreenWidth == DisplayResolutions[i].Width & FullscreenHeight == DisplayResolutions[i].Height)
 										{
-											CustomSelected = true;
+											DetectedModeSelected = true;
 											comboboxFullscreenResolution.SelectedIndex = i;
 											break;
 										}
 
 
 									}
-									if (!CustomSelected)
+									if (!DetectedModeSelected)
 									{
 										comboboxFullscreenResolution.SelectedIndex = comboboxFullscreenResolution.Items.Count - 1;
 										textboxFullscreenWidth.Text = FullscreenWidth.ToString();
