@@ -394,7 +394,7 @@ namespace ResChangerBve4
 			Configuration Config = new Configuration();
 			try
 			{
-				using (FileStream Stream = new FileStream(ConfigFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+				using (FileStream Stream = new FileStream(File, FileMode.Open, FileAccess.Read, FileShare.Read))
 				using (BinaryReader Reader = new BinaryReader(Stream))
 				{
 					byte[] Identifier = Reader.ReadBytes(ConfigIdentifier.Length);
@@ -433,7 +433,7 @@ namespace ResChangerBve4
 		/// <param name="AutomaticAspectRatio">Whether to use an automatically set aspect ratio.</param>
 		private void SaveConfig(string File, string LanguageFile, bool AutomaticAspectRatio)
 		{
-			using (FileStream Stream = new FileStream(ConfigFile, FileMode.Create, FileAccess.Write, FileShare.None))
+			using (FileStream Stream = new FileStream(File, FileMode.Create, FileAccess.Write, FileShare.None))
 			using (BinaryWriter Writer = new BinaryWriter(Stream))
 			{
 				Writer.Write(ConfigIdentifier);
