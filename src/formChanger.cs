@@ -315,7 +315,7 @@ namespace ResChangerBve4
 									// width relative to the unpatched constant. An unchanged half
 									// width of 628.3185 gives 600, and half of it gives 300. This
 									// is the inverse of the scaling in PatchBVE.
-									comboboxBackgroundDistance.Text = Math.Round(600.0 * Value / (double)BackgroundHalfWidth).ToString();
+									comboboxBackgroundDistance.Text = Math.Round(600.0 * Value / BackgroundHalfWidth).ToString();
 								}
 								Reader.Close();
 							}
@@ -898,11 +898,11 @@ namespace ResChangerBve4
 						{
 							if (comboboxDisplayMode.SelectedIndex == 0)
 							{
-								AspectRatio = (float)WindowWidth / (float)WindowHeight;
+								AspectRatio = (float)WindowWidth / WindowHeight;
 							}
 							else
 							{
-								AspectRatio = (float)FullscreenWidth / (float)FullscreenHeight;
+								AspectRatio = (float)FullscreenWidth / FullscreenHeight;
 							}
 						}
 						// save patch settings
@@ -978,7 +978,7 @@ namespace ResChangerBve4
 							// unchanged, which keeps the read-back value exact.
 							if (BackgroundViewingDistance != 600.0f)
 							{
-								float f = (float)BackgroundViewingDistance / 600.0f;
+								float f = BackgroundViewingDistance / 600.0f;
 								w *= f;
 								h *= f;
 							}
