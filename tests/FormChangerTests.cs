@@ -35,7 +35,7 @@ namespace ResChangerBve4.Tests
 			Environment.SetEnvironmentVariable("RESCH4_DISPLAY_MODES", "640x480x16 800x600x32 800x600x16 1024x768x32 1280x1024x8 320x240x16");
 			Registry.CurrentUser.DeleteSubKeyTree(@"Software\simcreator\bve", false);
 			NewForm();
-			Call("SaveConfig", PathOf("ResChangerBve4.cfg"), "", false);
+			Call("SaveConfig", Get<string>("ConfigFile"), "", false);
 		}
 
 		public void Dispose()
@@ -233,7 +233,7 @@ namespace ResChangerBve4.Tests
 		{
 			MakeBve();
 			WriteBve(Offset("AspectRatioOffset"), BitConverter.GetBytes(Ratio));
-			Call("SaveConfig", PathOf("ResChangerBve4.cfg"), "", Automatic);
+			Call("SaveConfig", Get<string>("ConfigFile"), "", Automatic);
 			Run(() =>
 			{
 				Assert.Equal(Index, Get<ComboBox>("comboboxAspectRatio").SelectedIndex);
@@ -480,7 +480,7 @@ namespace ResChangerBve4.Tests
 			MakeBve();
 			string Name = FontFamily.GenericSerif.Name;
 			File.WriteAllText(LanguageFile, "language = Zz\nfontname = " + Name + "\nfontsize = 11\n");
-			Call("SaveConfig", PathOf("ResChangerBve4.cfg"), "resch4_zz.txt", false);
+			Call("SaveConfig", Get<string>("ConfigFile"), "resch4_zz.txt", false);
 			Run(() =>
 			{
 				Assert.Equal(Name, Get<TextBox>("textboxWindowWidth").Font.Name);
